@@ -61,6 +61,7 @@ namespace UnityEngine {
 			foreach (var behaviour in components.OfType<MonoBehaviour>()) {
 				if (!behaviour.started) behaviour.Call("Start");
 				behaviour.started = true;
+				behaviour.Call("FixedUpdate");
 				behaviour.Call("Update");
 			}
 			foreach (var routine in routines.ToList())

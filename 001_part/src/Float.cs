@@ -35,7 +35,7 @@ public class Float : MonoBehaviour
         bounceDamp = 0.05F;
     }
     
-    public virtual void Update()
+    public virtual void FixedUpdate()
     {
         // The offset turns with the object's rotation.
         actionPoint = this.transform.position + (this.transform.TransformDirection(this.buoyancyCentreOffset));
