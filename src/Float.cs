@@ -38,18 +38,18 @@ public class Float : MonoBehaviour
     public virtual void FixedUpdate()
     {
         // The offset turns with the object's rotation.
-        actionPoint = this.transform.position + (this.transform.TransformDirection(this.buoyancyCentreOffset));
+        actionPoint = transform.position + transform.TransformDirection(buoyancyCentreOffset);
         // Grows as the point sinks: with waterLevel 4 and floatHeight 2, a point at y 3 gives 1.5,
         // and a point at y 6 gives 0.
-        forceFactor = (1 - ((actionPoint.y - waterLevel) / floatHeight));
+        forceFactor = 1 - (actionPoint.y - waterLevel) / floatHeight;
         // No force is applied once the point is at or above floatHeight over the water.
-        if ((forceFactor <= 0))
+        if (forceFactor <= 0)
         {
             return;
         }
         // Rising velocity shrinks the push and sinking velocity adds to it, which damps the
         // bounce.
-        uplift = ((-(Physics.gravity) * (forceFactor - (GetComponent<Rigidbody>().velocity.y * bounceDamp))));
+        uplift = -Physics.gravity * (forceFactor - GetComponent<Rigidbody>().velocity.y * bounceDamp);
         GetComponent<Rigidbody>().AddForceAtPosition(uplift, actionPoint);
     }
     
